@@ -16,11 +16,11 @@ public class BotaoSair : MonoBehaviour
 
     public void OnMouseDown()
     {
-        tempo = 0.0f;
         print("Pressionado");
         if (tempo >= tempoPressionado)
         {
             Instantiate(prefabMenuPause, transform.position, transform.rotation);
         }
+        tempo = 0.0f;
     }
 }

@@ -1,0 +1,37 @@
+// Stand-in for the Unity engine (not Unity itself): sound and pictures. There is no sound device and no
+// renderer: Play leaves a trace on the host's console, textures and sprites are blank placeholders.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class AudioClip : Object { }
+
+    public class AudioSource : Component
+    {
+        public void Play() => Host.Output("(som) " + gameObject.name);
+    }
+
+    public class Material : Object
+    {
+        readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
+
+        public void SetTextureOffset(string name, Vector2 offset) => offsets[name] = offset;
+
+        public Vector2 GetTextureOffset(string name) => offsets.TryGetValue(name, out Vector2 offset) ? offset : default;
+    }
+
+    public class Renderer : Component
+    {
+        Material material_;
+
+        public Material material => material_ ??= new Material();
+    }
+
+    /// <summary>A blank placeholder picture with a name.</summary>
+    public class Sprite : Object { }
+
+    public class SpriteRenderer : Renderer
+    {
+        public Sprite sprite { get; set; }
+    }
+}
