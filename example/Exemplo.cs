@@ -34,7 +34,7 @@ public static class Exemplo
         Application.LoadLevel(cena);
         while (true)
         {
-            List<(GameObject objeto, string nome)> acoes = Acoes();
+            List<(GameObject objeto, string classe, string metodo)> acoes = Acoes();
             if (acoes.Count == 0)
             {
                 // A cut-scene: nothing to press until the scene changes.
@@ -49,7 +49,7 @@ public static class Exemplo
             Tela(saida);
             for (int i = 0; i < acoes.Count; i++)
             {
-                saida.WriteLine($"{i + 1}) {acoes[i].nome}");
+                saida.WriteLine($"{i + 1}) {acoes[i].classe}.{acoes[i].metodo}");
             }
             saida.Write("> ");
             string linha = entrada.ReadLine()?.Trim();
@@ -63,7 +63,7 @@ public static class Exemplo
             }
             else if (int.TryParse(linha, out int n) && n >= 1 && n <= acoes.Count)
             {
-                acoes[n - 1].objeto.SendMessage(acoes[n - 1].nome.Split('.')[1]);
+                acoes[n - 1].objeto.SendMessage(acoes[n - 1].metodo);
                 Passar(0.5f);
             }
         }
@@ -85,13 +85,13 @@ public static class Exemplo
     }
 
     /// <summary>What a button can call: each live script's own public parameterless void methods, and its mouse events.</summary>
-    static List<(GameObject, string)> Acoes() =>
+    static List<(GameObject, string, string)> Acoes() =>
         Host.LiveObjects.SelectMany(go => go.GetComponents<MonoBehaviour>().SelectMany(script =>
             script.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
                 .Where(m => m.Name is "OnMouseDown" or "OnMouseEnter"
                     || (m.IsPublic && !m.IsSpecialName && m.ReturnType == typeof(void) && m.GetParameters().Length == 0))
                 .OrderBy(m => m.MetadataToken)
-                .Select(m => (go, script.GetType().Name + "." + m.Name)))).ToList();
+                .Select(m => (go, script.GetType().Name, m.Name)))).ToList();
 
     static void Tela(TextWriter saida)
     {

@@ -64,7 +64,8 @@ namespace UnityEngine
             }
             foreach (Rotina r in rotinas.ToArray())
             {
-                if (r.retomarEm <= agora && Ativos().Contains(r.dono.gameObject))
+                // Coroutines of objects that left the scene were dropped at the end of the last frame.
+                if (r.retomarEm <= agora && r.dono.gameObject.activeSelf)
                 {
                     rotinas.Remove(r);
                     Avancar(r);
@@ -88,9 +89,7 @@ namespace UnityEngine
                 return;
             }
             SceneLoading?.Invoke(nome);
-            vivos.Clear();
-            rotinas.Clear();
-            iniciados.Clear();
+            EsvaziarCena();
             Application.loadedLevelName = nome;
             construir();
         }
@@ -98,10 +97,8 @@ namespace UnityEngine
         /// <summary>Empties the scene, the registry, PlayerPrefs, the clock and the screen, as at the start of a run.</summary>
         public static void Reset()
         {
-            vivos.Clear();
+            EsvaziarCena();
             destruir.Clear();
-            rotinas.Clear();
-            iniciados.Clear();
             Scenes.Clear();
             PlayerPrefs.valores.Clear();
             cenaPendente = null;
@@ -114,12 +111,19 @@ namespace UnityEngine
             SceneLoading = null;
         }
 
+        static void EsvaziarCena()
+        {
+            vivos.Clear();
+            rotinas.Clear();
+            iniciados.Clear();
+        }
+
         internal static IEnumerable<GameObject> Ativos() => vivos.Where(go => go.activeSelf);
 
         /// <summary>Calls a script's parameterless method by name, as Unity does; an exception is logged, not thrown.</summary>
         internal static void Chamar(MonoBehaviour alvo, string metodo)
         {
-            MethodInfo m = alvo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
+            MethodInfo m = Metodo(alvo, metodo);
             try
             {
                 m?.Invoke(alvo, null);
@@ -129,6 +133,10 @@ namespace UnityEngine
                 Output(e.InnerException.ToString());
             }
         }
+
+        /// <summary>A script's parameterless method of that name, whatever its visibility, as Unity finds its messages.</summary>
+        internal static MethodInfo Metodo(MonoBehaviour alvo, string nome) =>
+            alvo.GetType().GetMethod(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
 
         /// <summary>Runs a coroutine up to its next yield and sets when it resumes.</summary>
         internal static void Avancar(Rotina r)

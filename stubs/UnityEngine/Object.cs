@@ -78,7 +78,6 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> componentes = new List<Component>();
-        bool ativo = true;
 
         /// <summary>A new object lives in the loaded scene.</summary>
         public GameObject(string name) : this(name, true) { }
@@ -94,9 +93,9 @@ namespace UnityEngine
         }
 
         public Transform transform => GetComponent<Transform>();
-        public bool activeSelf => ativo;
+        public bool activeSelf { get; private set; } = true;
 
-        public void SetActive(bool value) => ativo = value;
+        public void SetActive(bool value) => activeSelf = value;
 
         public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
 
@@ -131,7 +130,7 @@ namespace UnityEngine
         /// <summary>Calls the parameterless method of that name, whatever its visibility, on every script of the object.</summary>
         public void SendMessage(string methodName)
         {
-            if (!ativo)
+            if (!activeSelf)
             {
                 return;
             }
@@ -178,8 +177,7 @@ namespace UnityEngine
         /// <summary>Runs the named IEnumerator method up to its first yield, then once a frame.</summary>
         public void StartCoroutine(string methodName)
         {
-            MethodInfo metodo = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
-            Host.Avancar(new Host.Rotina { dono = this, passos = (System.Collections.IEnumerator)metodo.Invoke(this, null) });
+            Host.Avancar(new Host.Rotina { dono = this, passos = (System.Collections.IEnumerator)Host.Metodo(this, methodName).Invoke(this, null) });
         }
     }
 }
