@@ -34,7 +34,8 @@ public class GerenciadorLevel1 : MonoBehaviour
             indicePrefabs++;
             instanciarProxima = false;
             }
-            else if(somaCorretas > 1 && indicePrefabs == prefabs.Length)
+            // After the last spawn, instanciarProxima rises again only when that window is answered.
+            else if(instanciarProxima == true && somaCorretas > 1 && indicePrefabs == prefabs.Length)
             {
             print("Proximo level");
             // All three run; only the one matching the current scene name loads anything.

@@ -63,8 +63,8 @@ public class JanelaNv1 : MonoBehaviour
             gerenciador.GetComponent<Nv1>().somaHerbivoros++;
             gerenciador.GetComponent<Nv1>().instanciarProxima = true;
             VerificarResposta();
-			// The object is destroyed right after, which may cut the sound off.
-			audio.Play();
+			// The clip plays on an object of its own, so destroying the window right after keeps it going.
+			AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 			Destroy(gameObject);
         }
 	/// <summary>
@@ -77,7 +77,7 @@ public class JanelaNv1 : MonoBehaviour
 			gerenciador.GetComponent<Nv1>().indicePrefabs++;
 			gerenciador.GetComponent<Nv1>().somaCarnivoros++;
 			gerenciador.GetComponent<Nv1>().instanciarProxima = true;
-			audio.Play();
+			AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 			Destroy(gameObject);
         }
 		

@@ -62,8 +62,8 @@ public class JanelaNv2 : MonoBehaviour
 			gerenciador.GetComponent<Nv2>().indicePrefabs++;
 			gerenciador.GetComponent<Nv2>().somaHerbivoros++;
 			gerenciador.GetComponent<Nv2>().instanciarProxima = true;
-			// The object is destroyed right after, which may cut the sound off.
-			audio.Play();
+			// The clip plays on an object of its own, so destroying the window right after keeps it going.
+			AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 			Destroy(gameObject);
         }
 	/// <summary>
@@ -71,7 +71,7 @@ public class JanelaNv2 : MonoBehaviour
 	/// </summary>
 	public void SegundaResposta()
 		{
-			audio.Play();
+			AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 			respostaSelecionada = respostas[1];
 			VerificarResposta();
 			gerenciador.GetComponent<Nv2>().indicePrefabs++;

@@ -57,7 +57,7 @@ public class JanelaNv3 : MonoBehaviour
 	/// </summary>
 	public void PrimeiraResposta()
 		{
-			audio.Play();
+			AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 			respostaSelecionada = respostas[0];
 			gerenciador.GetComponent<Nv3>().indicePrefabs++;
 			gerenciador.GetComponent<Nv3>().somaHerbivoros++;
@@ -70,7 +70,7 @@ public class JanelaNv3 : MonoBehaviour
 	/// </summary>
 	public void SegundaResposta()
 		{
-			audio.Play();
+			AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 			respostaSelecionada = respostas[1];
 			VerificarResposta();
 			gerenciador.GetComponent<Nv3>().indicePrefabs++;

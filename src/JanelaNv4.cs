@@ -57,7 +57,7 @@ public class JanelaNv4 : MonoBehaviour
 	/// </summary>
 	public void PrimeiraResposta()
 		{
-			audio.Play();
+			AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 			respostaSelecionada = respostas[0];
 			gerenciador.GetComponent<Nv4>().indicePrefabs++;
 			gerenciador.GetComponent<Nv4>().somaHerbivoros++;
@@ -70,7 +70,7 @@ public class JanelaNv4 : MonoBehaviour
 	/// </summary>
 	public void SegundaResposta()
 		{
-			audio.Play();
+			AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 			respostaSelecionada = respostas[1];
 			VerificarResposta();
 			gerenciador.GetComponent<Nv4>().indicePrefabs++;

@@ -53,7 +53,7 @@ public class JanelaNv5 : MonoBehaviour {
 	/// </summary>
 	public void PrimeiraResposta()
 	{	
-		audio.Play();
+		AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 		
 		respostaSelecionada = respostas[0];
 		
@@ -72,7 +72,7 @@ public class JanelaNv5 : MonoBehaviour {
 	
 	public void SegundaResposta()
 	{
-		audio.Play();
+		AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 		
 		respostaSelecionada = respostas[1];
 		// The answer is checked here before the manager fields change, unlike PrimeiraResposta,

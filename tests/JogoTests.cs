@@ -216,8 +216,10 @@ public class JogoTests
     [Fact]
     public void NiveisDaDietaSobemComDuasCertas()
     {
-        Assert.Equal(new[] { "Carnivoro", "Lv2 - Carnivoro" }, Cenas(Jogar("Carnivoro", "3", "3")));
-        Assert.Equal(new[] { "Lv3 - Herbivoro", "Lv4 - Herbivoro" }, Cenas(Jogar("Lv3 - Herbivoro", "3", "3")));
+        // Two right answers wait for the last question to be answered.
+        Assert.Equal(new[] { "Carnivoro" }, Cenas(Jogar("Carnivoro", "3", "3")));
+        Assert.Equal(new[] { "Carnivoro", "Lv2 - Carnivoro" }, Cenas(Jogar("Carnivoro", "3", "3", "4")));
+        Assert.Equal(new[] { "Lv3 - Herbivoro", "Lv4 - Herbivoro" }, Cenas(Jogar("Lv3 - Herbivoro", "4", "3", "3")));
         Assert.Equal(new[] { "Onivoro" }, Cenas(Jogar("Onivoro", "3", "4", "4")));
         Assert.Equal("Onivoro", Application.loadedLevelName);
     }

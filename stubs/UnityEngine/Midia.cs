@@ -8,7 +8,21 @@ namespace UnityEngine
 
     public class AudioSource : Component
     {
+        public AudioClip clip { get; set; }
+
         public void Play() => Host.Output("(som) " + gameObject.name);
+
+        /// <summary>
+        /// Plays the clip from a new object "One shot audio" of its own, which outlives the caller; with no
+        /// sound device, the clip has no length and the object stays until the scene goes.
+        /// </summary>
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+        {
+            AudioSource fonte = new GameObject("One shot audio").AddComponent<AudioSource>();
+            fonte.transform.position = position;
+            fonte.clip = clip;
+            fonte.Play();
+        }
     }
 
     public class Material : Object
