@@ -24,7 +24,7 @@ public class VoltarOuReiniciar : MonoBehaviour {
 		
 		gerenciador = GameObject.Find("Gerenciador");
 		
-		RdTamanhoLetraPergunta();
+		ReduzirTamanhoLetraPergunta();
 
 	}
 	
@@ -32,7 +32,7 @@ public class VoltarOuReiniciar : MonoBehaviour {
 	/// Either answer longer than 10 characters shrinks the question text, not the answers, to size
 	/// 9.
 	/// </summary>
-	void RdTamanhoLetraPergunta()
+	void ReduzirTamanhoLetraPergunta()
 	{
 		if (respostas[0].Length > 10)
 		{
